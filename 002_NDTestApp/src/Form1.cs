@@ -76,5 +76,112 @@ namespace NDTestApp
         {
 
         }        
+
+        #region Button handlers
+        private void getLoad_Click(object sender, EventArgs e)
+        {
+            if (NetDetectSubsystem != null)
+            {
+                debugMessageBox.Items.Add("Net Detect subsystem is already initialized");
+                return;
+            }
+            NetDetectSubsystem = netDetect.NetDetect.Load();
+            debugMessageBox.Items.Add("Initialized Net Detect subsystem for adapter: " + new string(NetDetectSubsystem->AdapterName));
+        }
+
+        private void unloadButton_Click(object sender, EventArgs e)
+        {
+            if (IsInitialized())
+            {
+                netDetect.NetDetect.Unload(NetDetectSubsystem);
+                NetDetectSubsystem = null;
+                debugMessageBox.Items.Add("Net Detect subsystem uninitialized");
+            }
+        }
+
+        private void netDetectSupportedButton_Click(object sender, EventArgs e)
+        {
+            if (IsInitialized())
+            {
+                debugMessageBox.Items.Add("Net Detect supported: " + NetDetectSubsystem->NetDetectSupported);
+            }
+        }
+
+        private void btnIsWoWLANSupported_Click(object sender, EventArgs e)
+        {
+            if (IsInitialized())
+            {
+                debugMessageBox.Items.Add("WoWLAN supported: " + NetDetectSubsystem->WoWLANSupported);
+            }
+        }
+
+        private void netDetectButton_Click(object sender, EventArgs e)
+        {
+            uint scanRate, waitPeriod;
+            if (!IsInitialized() || !ReadUnsigned(scanRateTextBox, "Scan Rate", out scanRate) || !ReadUnsigned(waitPeriodTextBox, "Wait Period", out waitPeriod))
+            {
+                return;
+            }
+            if (netDetect.NetDetect.ConfigNetDetect(NetDetectSubsystem, scanRate, waitPeriod))
+            {
+                debugMessageBox.Items.Add("Net Detect configured: Scan Rate " + NetDetectSubsystem->ScanRate + ", Wait Period " + NetDetectSubsystem->WaitPeriod);
+            }
+            else
+            {
+                debugMessageBox.Items.Add("Net Detect config refused: the adapter does not support Net Detect");
+            }
+        }
+
+        private void clearNetDetectButton_Click(object sender, EventArgs e)
+        {
+            if (IsInitialized())
+            {
+                netDetect.NetDetect.ClearNetDetect(NetDetectSubsystem);
+                debugMessageBox.Items.Add("Net Detect config cleared");
+            }
+        }
+
+        private void GetWakeReasonButton_Click(object sender, EventArgs e)
+        {
+            if (IsInitialized())
+            {
+                debugMessageBox.Items.Add("Wake reason: " + NetDetectSubsystem->LastWakeReason);
+            }
+        }
+
+        private void standybyButton_Click(object sender, EventArgs e)
+        {
+            if (IsInitialized())
+            {
+                netDetect.NetDetect.Standby(NetDetectSubsystem);
+                debugMessageBox.Items.Add("Entered standby and resumed");
+            }
+        }
+
+        /// <summary>
+        /// Says so in the debug messages when the Net Detect subsystem is not initialized.
+        /// </summary>
+        private bool IsInitialized()
+        {
+            if (NetDetectSubsystem == null)
+            {
+                debugMessageBox.Items.Add("Not initialized: click Initialize first");
+            }
+            return NetDetectSubsystem != null;
+        }
+
+        /// <summary>
+        /// Reads an unsigned number from a text box; an empty or non-numeric field is reported by name.
+        /// </summary>
+        private bool ReadUnsigned(TextBox textBox, string name, out uint value)
+        {
+            if (!uint.TryParse(textBox.Text, out value))
+            {
+                debugMessageBox.Items.Add(name + " must be an unsigned number, not '" + textBox.Text + "'");
+                return false;
+            }
+            return true;
+        }
+        #endregion
     }
 }
