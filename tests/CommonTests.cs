@@ -167,6 +167,12 @@ namespace Tests
             Assert.Equal("<Capabilities><Entry><Capability>WakeStatus</Capability><Values><Value>AVAILABLE</Value></Values></Entry>"
                 + "<Entry><Capability>Transports</Capability><Values><Value>LAN</Value><Value>WLAN</Value></Values></Entry></Capabilities>", xml);
             AssertCapabilities(ReadXml(xml));
+
+            // An empty value list is written as <Values />, and an empty dictionary as <Capabilities />.
+            var withEmpty = ReadXml(WrittenXml(new CapabilitiesDictionary { { "Empty", new Values() }, { "Transports", new Values { "LAN" } } }));
+            Assert.Empty(withEmpty["Empty"]);
+            Assert.Equal(new[] { "LAN" }, withEmpty["Transports"]);
+            Assert.Empty(ReadXml(WrittenXml(new CapabilitiesDictionary())));
         }
 
         [Fact]

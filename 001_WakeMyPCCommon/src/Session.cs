@@ -237,8 +237,14 @@ namespace WakeMyPC.Common
         public void ReadXml(XmlReader reader)
         {
             // The caller's reader must be positioned on the Capabilities element. This method
-            // consumes that element through its end tag.
+            // consumes that element through its end tag. An empty dictionary is a self-closing
+            // element with no end tag.
+            bool isEmpty = reader.MoveToContent() == XmlNodeType.Element && reader.IsEmptyElement;
             reader.ReadStartElement("Capabilities");
+            if (isEmpty)
+            {
+                return;
+            }
 
             // The loop stops at the first element that is not an Entry, or at the closing tag.
             // MoveToContent skips any whitespace between entries.
@@ -301,8 +307,13 @@ namespace WakeMyPC.Common
         public void ReadXml(XmlReader reader)
         {
             // The reader must be positioned on the Values element. The matching end tag is
-            // consumed after the last Value.
+            // consumed after the last Value. An empty list is a self-closing element with no end tag.
+            bool isEmpty = reader.IsEmptyElement;
             reader.ReadStartElement(Constants.SerializationConstants.VALUES_NODE);
+            if (isEmpty)
+            {
+                return;
+            }
             while (reader.MoveToContent() == XmlNodeType.Element &&
                 reader.LocalName == Constants.SerializationConstants.VALUE_NODE)
             {
