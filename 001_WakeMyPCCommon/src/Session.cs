@@ -25,9 +25,9 @@ namespace WakeMyPC.Common
         {
             Capabilities = new CapabilitiesDictionary();
 
-            // -1 matches Configuration.DEFAULT_WAKEAFTER. The value -2 (INVALID_WAKEAFTER) is kept
-            // separate so that it means something different from the default.
-            WakeAfter = -1;
+            // The value -2 (INVALID_WAKEAFTER) is kept separate so that it means something
+            // different from the default.
+            WakeAfter = Constants.Configuration.DEFAULT_WAKEAFTER;
             Status = Constants.Status.UNKNOWN;
             // The Subscribers setter is private, and both constructors assign it, so the copy
             // constructor can copy it without a null check.
@@ -120,13 +120,13 @@ namespace WakeMyPC.Common
                 // ago, 40 is returned.
                 var nextWakeTime = SleepEnteredAt > now ? now.AddSeconds(UnWakeableSleepPeriod) : SleepEnteredAt.AddSeconds(UnWakeableSleepPeriod);
                 // Only a SLEEPING session reports a wait. Once the unwakeable period has elapsed,
-                // -1 is returned, which matches DEFAULT_WAKEABLE_IN.
+                // DEFAULT_WAKEABLE_IN (-1) is returned.
                 if (Status == Constants.Status.SLEEPING && nextWakeTime > now)
                 {
                     // The cast truncates toward zero, so 39.9 seconds is reported as 39.
                     return (long) nextWakeTime.Subtract(now).TotalSeconds;
                 }
-                return -1;
+                return Constants.Configuration.DEFAULT_WAKEABLE_IN;
             }
         }
 
@@ -240,7 +240,7 @@ namespace WakeMyPC.Common
             // consumes that element through its end tag. An empty dictionary is a self-closing
             // element with no end tag.
             bool isEmpty = reader.MoveToContent() == XmlNodeType.Element && reader.IsEmptyElement;
-            reader.ReadStartElement("Capabilities");
+            reader.ReadStartElement(Constants.SerializationConstants.CAPABILITIES_NODE);
             if (isEmpty)
             {
                 return;
@@ -273,18 +273,15 @@ namespace WakeMyPC.Common
             // ReadXml expects to find it.
             if (Count != 0)
             {
-                Values values;
-
                 foreach (string key in Keys)
                 {
-                    values = this[key];
                     writer.WriteStartElement(Constants.SerializationConstants.ENTRY_NODE);
-                    writer.WriteElementString(Constants.SerializationConstants.KEY_NODE, key.ToString());
+                    writer.WriteElementString(Constants.SerializationConstants.KEY_NODE, key);
                     // The dictionary writes the Values wrapper itself, because Values.WriteXml
                     // writes only the Value children. Values.ReadXml, by contrast, consumes the
                     // wrapper.
                     writer.WriteStartElement(Constants.SerializationConstants.VALUES_NODE);
-                    values.WriteXml(writer);
+                    this[key].WriteXml(writer);
                     writer.WriteEndElement();
                     writer.WriteEndElement();
                 }
