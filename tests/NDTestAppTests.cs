@@ -28,7 +28,7 @@ namespace Tests
         private static Form1 Initialized()
         {
             var form = Start();
-            Click(form, "getCapButton");
+            Click(form, "loadButton");
             return form;
         }
 
@@ -62,10 +62,10 @@ namespace Tests
         {
             using (var form = Start())
             {
-                Assert.Contains("Initialized Net Detect subsystem for adapter: Wireless", Click(form, "getCapButton"));
+                Assert.Contains("Initialized Net Detect subsystem for adapter: Wireless", Click(form, "loadButton"));
                 var subsystem = form.NetDetectSubsystem;
                 Assert.True(subsystem != null);
-                Assert.Equal("Net Detect subsystem is already initialized", Click(form, "getCapButton"));
+                Assert.Equal("Net Detect subsystem is already initialized", Click(form, "loadButton"));
                 Assert.True(form.NetDetectSubsystem == subsystem);
                 Assert.Equal("Net Detect subsystem uninitialized", Click(form, "unloadButton"));
                 Assert.True(form.NetDetectSubsystem == null);
@@ -77,7 +77,7 @@ namespace Tests
         {
             using (var form = Start())
             {
-                foreach (var name in new[] { "unloadButton", "netDetectSupportedButton", "btnIsWoWLANSupported", "netDetectButton", "clearNetDetectButton", "GetWakeReasonButton", "standybyButton" })
+                foreach (var name in new[] { "unloadButton", "netDetectSupportedButton", "btnIsWoWLANSupported", "netDetectButton", "clearNetDetectButton", "GetWakeReasonButton", "standbyButton" })
                 {
                     Assert.Equal("Not initialized: click Initialize first", Click(form, name));
                 }
@@ -134,10 +134,10 @@ namespace Tests
         {
             using (var form = Initialized())
             {
-                Assert.Equal("Entered standby and resumed", Click(form, "standybyButton"));
+                Assert.Equal("Entered standby and resumed", Click(form, "standbyButton"));
                 Assert.Equal("Wake reason: None", Click(form, "GetWakeReasonButton"));
                 Click(form, "netDetectButton");
-                Click(form, "standybyButton");
+                Click(form, "standbyButton");
                 Assert.Equal("Wake reason: NetDetect", Click(form, "GetWakeReasonButton"));
             }
         }

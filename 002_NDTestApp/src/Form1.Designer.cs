@@ -18,11 +18,11 @@ namespace NDTestApp
             this.debugMessageBox = new System.Windows.Forms.ListBox();
             this.label2 = new System.Windows.Forms.Label();
             this.netDetectButton = new System.Windows.Forms.Button();
-            this.standybyButton = new System.Windows.Forms.Button();
+            this.standbyButton = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.scanRateTextBox = new System.Windows.Forms.TextBox();
-            this.getCapButton = new System.Windows.Forms.Button();
+            this.loadButton = new System.Windows.Forms.Button();
             this.clearNetDetectButton = new System.Windows.Forms.Button();
             this.unloadButton = new System.Windows.Forms.Button();
             this.netDetectSupportedButton = new System.Windows.Forms.Button();
@@ -61,15 +61,15 @@ namespace NDTestApp
             this.netDetectButton.UseVisualStyleBackColor = true;
             this.netDetectButton.Click += new System.EventHandler(this.netDetectButton_Click);
             // 
-            // standybyButton
+            // standbyButton
             // 
-            this.standybyButton.Location = new System.Drawing.Point(613, 262);
-            this.standybyButton.Name = "standybyButton";
-            this.standybyButton.Size = new System.Drawing.Size(218, 35);
-            this.standybyButton.TabIndex = 6;
-            this.standybyButton.Text = "Standby";
-            this.standybyButton.UseVisualStyleBackColor = true;
-            this.standybyButton.Click += new System.EventHandler(this.standybyButton_Click);
+            this.standbyButton.Location = new System.Drawing.Point(613, 262);
+            this.standbyButton.Name = "standbyButton";
+            this.standbyButton.Size = new System.Drawing.Size(218, 35);
+            this.standbyButton.TabIndex = 6;
+            this.standbyButton.Text = "Standby";
+            this.standbyButton.UseVisualStyleBackColor = true;
+            this.standbyButton.Click += new System.EventHandler(this.standbyButton_Click);
             // 
             // label3
             // 
@@ -101,15 +101,15 @@ namespace NDTestApp
             this.scanRateTextBox.Text = "60";
             this.scanRateTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // getCapButton
+            // loadButton
             // 
-            this.getCapButton.Location = new System.Drawing.Point(15, 17);
-            this.getCapButton.Name = "getCapButton";
-            this.getCapButton.Size = new System.Drawing.Size(94, 37);
-            this.getCapButton.TabIndex = 12;
-            this.getCapButton.Text = "Initialize";
-            this.getCapButton.UseVisualStyleBackColor = true;
-            this.getCapButton.Click += new System.EventHandler(this.getLoad_Click);
+            this.loadButton.Location = new System.Drawing.Point(15, 17);
+            this.loadButton.Name = "loadButton";
+            this.loadButton.Size = new System.Drawing.Size(94, 37);
+            this.loadButton.TabIndex = 12;
+            this.loadButton.Text = "Initialize";
+            this.loadButton.UseVisualStyleBackColor = true;
+            this.loadButton.Click += new System.EventHandler(this.loadButton_Click);
             // 
             // clearNetDetectButton
             // 
@@ -191,12 +191,12 @@ namespace NDTestApp
             this.Controls.Add(this.netDetectSupportedButton);
             this.Controls.Add(this.unloadButton);
             this.Controls.Add(this.clearNetDetectButton);
-            this.Controls.Add(this.getCapButton);
+            this.Controls.Add(this.loadButton);
             this.Controls.Add(this.scanRateTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.standybyButton);
+            this.Controls.Add(this.standbyButton);
             this.Controls.Add(this.netDetectButton);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.debugMessageBox);

@@ -12,11 +12,11 @@ namespace NDTestApp
         private ListBox debugMessageBox;
         private Label label2;
         private Button netDetectButton;
-        private Button standybyButton;
+        private Button standbyButton;
         private Label label3;
         private Label label4;
         private TextBox scanRateTextBox;
-        private Button getCapButton;
+        private Button loadButton;
 
         #region Constructor, Destructor
         public Form1()
@@ -78,7 +78,7 @@ namespace NDTestApp
         }        
 
         #region Button handlers
-        private void getLoad_Click(object sender, EventArgs e)
+        private void loadButton_Click(object sender, EventArgs e)
         {
             if (NetDetectSubsystem != null)
             {
@@ -149,7 +149,7 @@ namespace NDTestApp
             }
         }
 
-        private void standybyButton_Click(object sender, EventArgs e)
+        private void standbyButton_Click(object sender, EventArgs e)
         {
             if (IsInitialized())
             {
